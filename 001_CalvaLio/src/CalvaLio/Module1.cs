@@ -1,0 +1,21 @@
+namespace CalvaLio
+{
+	using System;
+	using Microsoft.VisualBasic.Compatibility.VB6;
+	using Microsoft.VisualBasic;
+	
+	public sealed class Module1
+	{
+		/// <summary>
+		/// Builds one line naming the object and the event and passes it to the main form's event
+		/// list.
+		/// </summary>
+		public static void AddEventToList(string nameObj, string EventStr)
+		{
+			string s = null;
+			s = "Object: " + nameObj + "      Event: " + EventStr;
+			frmMain.InstancePtr.AddEventInfo(s);
+		}
+	}
+	
+}
