@@ -59,6 +59,8 @@ namespace BrideLor
             // The navigator buttons move this BindingSource. If the public Recordset field is
             // later replaced, the navigator stays bound to the old one.
             this.bindingNavigator1.BindingSource = this.Recordset.Binding;
+            // A data error reported to the navigator's BindingSource is raised as Error.
+            this.Recordset.Binding.DataError += delegate(object sender, BindingManagerDataErrorEventArgs e) { this.EventError(e.Exception.HResult, 1); };
             this.FListRecordSource.Add("");
             // Width is the four arrow buttons plus 5 pixels, and height is one more than the
             // current height. With the designer sizes that is 4 × 23 + 5 = 97 by 27 + 1 = 28. The
