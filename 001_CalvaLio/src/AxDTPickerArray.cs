@@ -6,6 +6,8 @@ using System.Windows;
 using System.Windows.Forms;
 using Microsoft.VisualC;
 
+namespace CalvaLio
+{
 /// <summary>
 /// Handler signatures for the events of an array of DTPicker ActiveX controls. The sender tells
 /// which element raised the event, and e is the AxMSComCtl2 args type of that event.
@@ -37,3 +39,91 @@ public delegate void AxDTPickerArray_OLEDragOverEventHandler(object sender, AxMS
 public delegate void AxDTPickerArray_OLEGiveFeedbackEventHandler(object sender, AxMSComCtl2.DDTPickerEvents_OLEGiveFeedbackEvent e);
 public delegate void AxDTPickerArray_OLESetDataEventHandler(object sender, AxMSComCtl2.DDTPickerEvents_OLESetDataEvent e);
 public delegate void AxDTPickerArray_OLEStartDragEventHandler(object sender, AxMSComCtl2.DDTPickerEvents_OLEStartDragEvent e);
+
+/// <summary>
+/// The designer shows an Index property on every AxDTPicker; its values are read and written
+/// through GetIndex and SetIndex.
+/// </summary>
+[System.ComponentModel.ProvideProperty("Index", typeof(AxMSComCtl2.AxDTPicker))]
+public class AxDTPickerArray : BaseOcxArray, System.ComponentModel.IExtenderProvider
+{
+	public AxDTPickerArray(System.ComponentModel.IContainer Container) : base(Container)
+	{
+	}
+	public AxDTPickerArray() : base()
+	{
+	}
+	public event AxDTPickerArray_CallbackKeyDownEventHandler CallbackKeyDown;
+	public event AxDTPickerArray_ChangeEventHandler Change;
+	public event AxDTPickerArray_CloseUpEventHandler CloseUp;
+	public event AxDTPickerArray_DblClickEventHandler DblClick;
+	public event AxDTPickerArray_DropDownEventHandler DropDown;
+	public event AxDTPickerArray_FormatSizeEventHandler FormatSize;
+	public event AxDTPickerArray_OLECompleteDragEventHandler OLECompleteDrag;
+	public event AxDTPickerArray_OLEDragDropEventHandler OLEDragDrop;
+	public event AxDTPickerArray_OLEDragOverEventHandler OLEDragOver;
+	public event AxDTPickerArray_OLEGiveFeedbackEventHandler OLEGiveFeedback;
+	public event AxDTPickerArray_OLESetDataEventHandler OLESetData;
+	public event AxDTPickerArray_OLEStartDragEventHandler OLEStartDrag;
+	public virtual bool CanExtend(object target)
+	{
+		return target is AxMSComCtl2.AxDTPicker;
+	}
+	public short GetIndex(AxMSComCtl2.AxDTPicker o)
+	{
+		return base.BaseGetIndex(o);
+	}
+	[System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+	public void SetIndex(AxMSComCtl2.AxDTPicker o, short value)
+	{
+		// A negative index is ignored, as in AxFlatScrollBarArray.
+		if (value < 0)
+		{
+			return;
+		}
+		base.BaseSetIndex(o, value, false);
+	}
+	[System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+	public System.ValueType ShouldSerializeIndex(AxMSComCtl2.AxDTPicker o)
+	{
+		return base.BaseShouldSerializeIndex(o);
+	}
+	[System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+	public void ResetIndex(AxMSComCtl2.AxDTPicker o)
+	{
+		base.BaseResetIndex(o);
+	}
+	public AxMSComCtl2.AxDTPicker this[short Index]
+	{
+		get
+		{
+			return (AxMSComCtl2.AxDTPicker) base.BaseGetItem(Index);
+		}
+	}
+	protected override System.Type GetControlInstanceType()
+	{
+		return typeof(AxMSComCtl2.AxDTPicker);
+	}
+	/// <summary>
+	/// Every picker forwards its events to the array's events with itself as sender, so handlers
+	/// find the picker with GetIndex.
+	/// </summary>
+	protected override void HookUpControlEvents(object o)
+	{
+		AxMSComCtl2.AxDTPicker ctl = (AxMSComCtl2.AxDTPicker) o;
+		base.HookUpControlEvents(ctl);
+		ctl.CallbackKeyDown += (sender, e) => this.CallbackKeyDown?.Invoke(sender, e);
+		ctl.Change += (sender, e) => this.Change?.Invoke(sender, e);
+		ctl.CloseUp += (sender, e) => this.CloseUp?.Invoke(sender, e);
+		ctl.DblClick += (sender, e) => this.DblClick?.Invoke(sender, e);
+		ctl.DropDown += (sender, e) => this.DropDown?.Invoke(sender, e);
+		ctl.FormatSize += (sender, e) => this.FormatSize?.Invoke(sender, e);
+		ctl.OLECompleteDrag += (sender, e) => this.OLECompleteDrag?.Invoke(sender, e);
+		ctl.OLEDragDrop += (sender, e) => this.OLEDragDrop?.Invoke(sender, e);
+		ctl.OLEDragOver += (sender, e) => this.OLEDragOver?.Invoke(sender, e);
+		ctl.OLEGiveFeedback += (sender, e) => this.OLEGiveFeedback?.Invoke(sender, e);
+		ctl.OLESetData += (sender, e) => this.OLESetData?.Invoke(sender, e);
+		ctl.OLEStartDrag += (sender, e) => this.OLEStartDrag?.Invoke(sender, e);
+	}
+}
+}

@@ -6,6 +6,11 @@ namespace CalvaLio
 	
 	public sealed class Module1
 	{
+		[STAThread]
+		public static void Main()
+		{
+			System.Windows.Forms.Application.Run(frmMain.InstancePtr);
+		}
 		/// <summary>
 		/// Builds one line naming the object and the event and passes it to the main form's event
 		/// list.

@@ -244,6 +244,24 @@ namespace CalvaLio
 			RichTextBox1.Focus();
 		}
 
+		/// <summary>
+		/// Lets the user choose a file name and saves the rich text there. Nothing happens if the
+		/// dialog returns no file name.
+		/// </summary>
+		void CmdSaveAs_Click(System.Object eventSender, System.EventArgs eventArgs)
+		{
+			CommonDialog1.Title = "Save As";
+			CommonDialog1.Filter = "RTF Files (*.rtf)|*.rtf|All Files (*.*)|*.*";
+			// A new file is to be created, so the dialog must accept a name that does not exist.
+			CommonDialog1.CheckFileExists = false;
+			// Cleared first, so it is still empty after Cancel.
+			CommonDialog1.FileName = "";
+			CommonDialog1.ShowDialog();
+
+			if (CommonDialog1.FileName.Equals("")) return;
+			RichTextBox1.SaveFile(CommonDialog1.FileName);
+		}
+
 		void CmdTest_Click(System.Object eventSender, System.EventArgs eventArgs)
 		{
 			// Always sets cyan; clicking again changes nothing.

@@ -1,0 +1,44 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using CalvaLio;
+using Xunit;
+
+namespace Tests.CalvaLioTests
+{
+    public class MainWindowTests
+    {
+        [Fact]
+        public void AddEventToListLogsAndSelectsTheLineAndClearEmptiesTheList()
+        {
+            ListBox log = Ui.ClearedLog();
+            frmMain.InstancePtr.Show();
+            Module1.AddEventToList("A", "One");
+            Module1.AddEventToList("B", "Two");
+            Assert.Equal(new[] { Ui.Line("A", "One"), Ui.Line("B", "Two") }, log.Items.Cast<string>());
+            Assert.Equal(1, log.SelectedIndex);
+            Ui.Get<Button>(frmMain.InstancePtr, "CommandClear").PerformClick();
+            Assert.Empty(log.Items);
+            frmMain.InstancePtr.Hide();
+        }
+
+        [Theory]
+        [InlineData(typeof(frmTestMCI32))]
+        [InlineData(typeof(frmTestMSCAL))]
+        [InlineData(typeof(frmTestMschrt20))]
+        [InlineData(typeof(frmTestRICHTX32))]
+        [InlineData(typeof(frmTestWebBrowser))]
+        [InlineData(typeof(frmTestIndexed))]
+        public void EachTestWindowOpens(Type window)
+        {
+            using (Form form = (Form)Activator.CreateInstance(window))
+            {
+                bool loaded = false;
+                form.Load += delegate { loaded = true; };
+                form.Show();
+                Assert.True(loaded);
+                form.Close();
+            }
+        }
+    }
+}
