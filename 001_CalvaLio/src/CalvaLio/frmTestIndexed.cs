@@ -183,7 +183,7 @@ namespace CalvaLio
             dMax = DateTime.FromOADate(vDate.ToOADate() + 740);
 
             // Both bounds must be stored before DateToPosition runs; while both are zero the
-            // division yields NaN and the conversion to short throws.
+            // division yields NaN and the conversion to int throws.
             dDateMin = dMin.ToOADate();
             dDateMax = dMax.ToOADate();
             DTPicker[0].Value = vDate;
@@ -211,7 +211,7 @@ namespace CalvaLio
                 // The scale 12000 is written here and in PositionToDate rather than read from
                 // sbMax, so changing sbMax alone moves the clamp but not the scale.
                 double dtemp = (ltDate.ToOADate() - dDateMin) / (dDateMax - dDateMin) * 12000;
-                result = Convert.ToInt16(0 + dtemp);
+                result = Convert.ToInt32(0 + dtemp);
                 // Limit
                 if (result < sbMin) result = sbMin;
                 if (result > sbMax) result = sbMax;
