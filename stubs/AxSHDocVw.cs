@@ -80,7 +80,7 @@ namespace AxSHDocVw
     /// </summary>
     public class AxWebBrowser : Control, ISupportInitialize
     {
-        private readonly TextBox view = new TextBox { Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Both, Dock = DockStyle.Fill };
+        private readonly TextBox view = new TextBox { Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Both };
 
         public AxWebBrowser()
         {
@@ -123,6 +123,13 @@ namespace AxSHDocVw
         public event DWebBrowserEvents2_WindowSetResizableEventHandler WindowSetResizable;
         public event DWebBrowserEvents2_WindowSetTopEventHandler WindowSetTop;
         public event DWebBrowserEvents2_WindowSetWidthEventHandler WindowSetWidth;
+
+        /// <summary>The text fills the control (Mono does not fill it by docking here).</summary>
+        protected override void OnSizeChanged(EventArgs e)
+        {
+            base.OnSizeChanged(e);
+            this.view.Size = this.ClientSize;
+        }
 
         public void Navigate(string URL)
         {
