@@ -152,7 +152,7 @@ namespace AxMCI
 
         private void AddButton(string name, string text, EventHandler click)
         {
-            Button button = new Button { Name = name, Text = text, Enabled = false, Width = 32, Left = this.Controls.Count * 32, Dock = DockStyle.None };
+            Button button = new Button { Name = name, Text = text, Enabled = false, Width = 32, Left = this.Controls.Count * 32 };
             button.Click += click;
             this.Controls.Add(button);
         }

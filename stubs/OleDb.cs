@@ -96,7 +96,7 @@ namespace System.Data.OleDb
             string file = File.Exists(this.DataSource)
                 ? (string.Equals(Path.GetFileName(this.DataSource), table, StringComparison.OrdinalIgnoreCase) ? this.DataSource : null)
                 : Path.Combine(this.DataSource, table);
-            if (file == null || !File.Exists(file) || table.IndexOfAny(Path.GetInvalidFileNameChars()) >= 0)
+            if (file == null || !File.Exists(file))
                 throw new OleDbException("Table not found: '" + table + "'.");
             return file;
         }
@@ -121,8 +121,7 @@ namespace System.Data.OleDb
     /// </summary>
     public sealed class OleDbCommandBuilder
     {
-        public OleDbCommandBuilder(OleDbDataAdapter adapter) { this.DataAdapter = adapter; }
-        public OleDbDataAdapter DataAdapter { get; private set; }
+        public OleDbCommandBuilder(OleDbDataAdapter adapter) { }
     }
 
     /// <summary>
