@@ -40,5 +40,26 @@ namespace Tests.CalvaLioTests
                 form.Close();
             }
         }
+
+        [Theory]
+        [InlineData(typeof(frmTestMCI32))]
+        [InlineData(typeof(frmTestMSCAL))]
+        [InlineData(typeof(frmTestMschrt20))]
+        [InlineData(typeof(frmTestRICHTX32))]
+        [InlineData(typeof(frmTestWebBrowser))]
+        [InlineData(typeof(frmTestIndexed))]
+        public void AClosedSharedInstanceIsReplacedByANewForm(Type window)
+        {
+            Func<Form> instance = () => (Form)window.GetProperty("InstancePtr").GetValue(null);
+            Form closed = instance();
+            closed.Show();
+            closed.Close();
+            using (Form form = instance())
+            {
+                Assert.NotSame(closed, form);
+                form.Show();
+                Assert.True(form.Visible);
+            }
+        }
     }
 }

@@ -13,7 +13,7 @@ namespace CalvaLio
             Load += frmTestIndexed_Load;
             InitializeComponent();
             // The first instance constructed becomes the shared one returned by InstancePtr; later
-            // instances leave it unchanged.
+            // instances leave it unchanged until it is disposed.
             if (_InstancePtr == null)
                 _InstancePtr = this;
         }
@@ -23,6 +23,9 @@ namespace CalvaLio
         {
             if (Disposing)
             {
+                // A disposed form is no longer the shared one, so InstancePtr builds a new form.
+                if (_InstancePtr == this)
+                    _InstancePtr = null;
                 if (components != null)
                 {
                     components.Dispose();

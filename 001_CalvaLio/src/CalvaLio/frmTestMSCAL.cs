@@ -15,7 +15,7 @@ namespace CalvaLio
 
 		/// <summary>
 		/// Returns the default instance and creates it on first use. The constructor also registers
-		/// the first form built with new, so later forms never replace it.
+		/// the first form built with new, so later forms replace it only once it is disposed.
 		/// </summary>
 		public static frmTestMSCAL InstancePtr
 		{
@@ -64,6 +64,9 @@ namespace CalvaLio
 		{
 			if ( disposing )
 			{
+				// A disposed form is no longer the shared one, so InstancePtr builds a new form.
+				if ( _InstancePtr == this )
+					_InstancePtr = null;
 				this.DisposeComponents();
 			}
 

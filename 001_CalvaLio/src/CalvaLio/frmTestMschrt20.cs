@@ -20,7 +20,7 @@ namespace CalvaLio {
       try {
         InitializeComponent();
         // If a shared instance already exists, this form is still built but not stored, so
-        // InstancePtr keeps returning the first one.
+        // InstancePtr keeps returning the first one until that one is disposed.
         if (_InstancePtr != null) {
           blnReturn = true;
           return;
@@ -355,6 +355,10 @@ namespace CalvaLio {
     #region Support code for .Dispose() mechanism.
     protected override void Dispose(bool disposing) {
       if (disposing) {
+        // A disposed form is no longer the shared one, so InstancePtr builds a new form.
+        if (_InstancePtr == this) {
+          _InstancePtr = null;
+        }
         try {
           rf();
         }

@@ -23,7 +23,8 @@ namespace CalvaLio
 		{
 			//This call is required by the Windows Form Designer.
 			InitializeComponent();
-			// Only the first form built becomes the shared instance; later ones never replace it.
+			// Only the first form built becomes the shared instance; later ones replace it only once
+			// it is disposed.
 			if (_InstancePtr == null)
 			{
 				_InstancePtr = this;
@@ -355,6 +356,11 @@ namespace CalvaLio
 		{
 			if (disposing)
 			{
+				// A disposed form is no longer the shared one, so InstancePtr builds a new form.
+				if (_InstancePtr == this)
+				{
+					_InstancePtr = null;
+				}
 				//Form overrides dispose to clean up the component list.
 				try
 				{

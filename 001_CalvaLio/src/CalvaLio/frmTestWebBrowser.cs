@@ -25,8 +25,8 @@ namespace CalvaLio
 			try
 			{
 				InitializeComponent();
-				// Only the first form built is kept as the shared instance; later ones never
-				// replace it.
+				// Only the first form built is kept as the shared instance; later ones replace it
+				// only once it is disposed.
 				if (_InstancePtr == null)
 				{
 					_InstancePtr = this;
@@ -62,6 +62,11 @@ namespace CalvaLio
 		{
 			if (disposing)
 			{
+				// A disposed form is no longer the shared one, so InstancePtr builds a new form.
+				if (_InstancePtr == this)
+				{
+					_InstancePtr = null;
+				}
 				// The finally block ensures the base form is still disposed even if releasing the
 				// components throws.
 				try
