@@ -86,9 +86,11 @@ namespace CalvaLio
 		private void CmdTestMCI32_Click(System.Object sender, System.EventArgs e)
 		{
 			frmTestMCI32 frmTestMCI32Instance = null;
-			// Each click builds a new dialog, and ShowDialog blocks until it is closed.
+			// Each click builds a new dialog, and ShowDialog blocks until it is closed. A closed
+			// dialog is only hidden, so it is disposed here.
 			frmTestMCI32Instance = new frmTestMCI32();
 			frmTestMCI32Instance.ShowDialog();
+			frmTestMCI32Instance.Dispose();
 		}
 		
 		private void CmdTestMSCAL_Click(System.Object sender, System.EventArgs e)
@@ -96,6 +98,7 @@ namespace CalvaLio
 			frmTestMSCAL frmTestMSCALInstance = null;
 			frmTestMSCALInstance = new frmTestMSCAL();
 			frmTestMSCALInstance.ShowDialog();
+			frmTestMSCALInstance.Dispose();
 		}
 		
 		private void CmdTestMschrt20_Click(System.Object sender, System.EventArgs e)
@@ -103,6 +106,7 @@ namespace CalvaLio
 			frmTestMschrt20 frmTestMschrt20Instance = null;
 			frmTestMschrt20Instance = new frmTestMschrt20();
 			frmTestMschrt20Instance.ShowDialog();
+			frmTestMschrt20Instance.Dispose();
 		}
 		
 		private void CmdTestRICHTX32_Click(System.Object sender, System.EventArgs e)
@@ -110,6 +114,7 @@ namespace CalvaLio
 			frmTestRICHTX32 frmTestRICHTX32Instance = null;
 			frmTestRICHTX32Instance = new frmTestRICHTX32();
 			frmTestRICHTX32Instance.ShowDialog();
+			frmTestRICHTX32Instance.Dispose();
 		}
 		
 		private void CmdShdocvw_Click(System.Object sender, System.EventArgs e)
@@ -117,6 +122,7 @@ namespace CalvaLio
 			frmTestWebBrowser frmTestWebBrowserInstance = null;
 			frmTestWebBrowserInstance = new frmTestWebBrowser();
 			frmTestWebBrowserInstance.ShowDialog();
+			frmTestWebBrowserInstance.Dispose();
 		}
 		
 		private void CmdTestIndexed_Click(System.Object sender, System.EventArgs e)
@@ -124,6 +130,7 @@ namespace CalvaLio
 			frmTestIndexed frmTestIndexedInstance = null;
 			frmTestIndexedInstance = new frmTestIndexed();
 			frmTestIndexedInstance.ShowDialog();
+			frmTestIndexedInstance.Dispose();
 		}
 		
 	}
