@@ -214,7 +214,9 @@ namespace CalvaLio
 			// With Notify false, no Done event is raised for it.
 			MMControl1.Wait = true;
 			MMControl1.Shareable = false;
-			MMControl1.DeviceType = "WaveAudio";
+			// Left empty, so MCI picks the device from the file name extension: WaveAudio for a
+			// WAV file, MPEGVideo for an MP3 file.
+			MMControl1.DeviceType = "";
 			MMControl1.Command = "Open";
 		}
 		/// <summary>
