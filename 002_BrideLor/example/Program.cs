@@ -25,7 +25,6 @@ namespace BrideLorExample
             this.data.Connect = Connects.Text;
             this.data.DatabaseName = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data");
             this.data.RecordSource = "people.csv";
-            this.data.Recordset.Open();
             this.data.Validate += delegate(int action, int save) { this.ShowEvent("Validate: Action=" + action + " Save=" + save); };
             this.data.Reposition += delegate { this.ShowEvent("Reposition: record " + (this.data.BindingProp.Position + 1)); };
             this.Controls.Add(this.data);

@@ -193,10 +193,10 @@ namespace BrideLor
                     // Handed to the recordset even when nothing is opened here, so a later Open
                     // uses it.
                     this.Recordset.RecordSource = this.FRecordSource;
-                    // Only an existing file triggers Open here. File.Exists is false for a
-                    // directory, so with a folder path the source is stored without opening.
+                    // Only an existing file or folder, as DatabaseName accepts them, triggers Open
+                    // here.
                     if (this.DatabaseName.Length > 0
-                        && File.Exists(this.DatabaseName)
+                        && (File.Exists(this.DatabaseName) || Directory.Exists(this.DatabaseName))
                         && this.RecordSource.Length > 0)
                     {
                         this.Recordset.Open();

@@ -38,7 +38,6 @@ namespace Tests.BrideLorTests
             data.Connect = Connects.Text;
             data.DatabaseName = this.folder;
             data.RecordSource = recordSource;
-            data.Recordset.Open();
             return data;
         }
 
@@ -109,14 +108,12 @@ namespace Tests.BrideLorTests
         }
 
         [Fact]
-        public void RecordSourceOnAFolderWaitsForOpen()
+        public void RecordSourceOnAFolderOpensTheTable()
         {
             BrideLorData data = new BrideLorData();
             data.Connect = Connects.Text;
             data.DatabaseName = this.folder;
             data.RecordSource = "towns.txt";
-            Assert.Empty(data.BindingProp);
-            data.Recordset.Open();
             Assert.Equal("Rome", Field(data, "Town"));
         }
 
@@ -126,10 +123,8 @@ namespace Tests.BrideLorTests
             BrideLorData data = this.OpenFolder("SELECT City FROM [people.csv]");
             DataColumn column = Assert.Single(((DataTable)data.BindingProp.DataSource).Columns.Cast<DataColumn>());
             Assert.Equal("City", column.ColumnName);
-            data.RecordSource = "missing.csv";
-            Assert.ThrowsAny<Exception>(() => data.Recordset.Open());
-            data.RecordSource = "SELECT Age FROM people.csv";
-            Assert.ThrowsAny<Exception>(() => data.Recordset.Open());
+            Assert.ThrowsAny<Exception>(() => data.RecordSource = "missing.csv");
+            Assert.ThrowsAny<Exception>(() => data.RecordSource = "SELECT Age FROM people.csv");
         }
 
         [Fact]
