@@ -8,6 +8,12 @@ namespace Tests.CalvaLioTests
 {
     public class MainWindowTests
     {
+        public static readonly TheoryData<Type> TestWindows = new TheoryData<Type>
+        {
+            typeof(frmTestMCI32), typeof(frmTestMSCAL), typeof(frmTestMschrt20),
+            typeof(frmTestRICHTX32), typeof(frmTestWebBrowser), typeof(frmTestIndexed),
+        };
+
         [Fact]
         public void AddEventToListLogsAndSelectsTheLineAndClearEmptiesTheList()
         {
@@ -23,12 +29,7 @@ namespace Tests.CalvaLioTests
         }
 
         [Theory]
-        [InlineData(typeof(frmTestMCI32))]
-        [InlineData(typeof(frmTestMSCAL))]
-        [InlineData(typeof(frmTestMschrt20))]
-        [InlineData(typeof(frmTestRICHTX32))]
-        [InlineData(typeof(frmTestWebBrowser))]
-        [InlineData(typeof(frmTestIndexed))]
+        [MemberData(nameof(TestWindows))]
         public void EachTestWindowOpens(Type window)
         {
             using (Form form = (Form)Activator.CreateInstance(window))
@@ -42,12 +43,7 @@ namespace Tests.CalvaLioTests
         }
 
         [Theory]
-        [InlineData(typeof(frmTestMCI32))]
-        [InlineData(typeof(frmTestMSCAL))]
-        [InlineData(typeof(frmTestMschrt20))]
-        [InlineData(typeof(frmTestRICHTX32))]
-        [InlineData(typeof(frmTestWebBrowser))]
-        [InlineData(typeof(frmTestIndexed))]
+        [MemberData(nameof(TestWindows))]
         public void AClosedSharedInstanceIsReplacedByANewForm(Type window)
         {
             Func<Form> instance = () => (Form)window.GetProperty("InstancePtr").GetValue(null);
