@@ -19,7 +19,7 @@ public class AxFlatScrollBarArray : BaseOcxArray, IExtenderProvider
 	}
 	public event AxFlatScrollBarArray_ChangeEventHandler Change;
 	
-	protected void raise_Change(object value0, System.EventArgs value1)
+	protected void raise_Change(object sender, System.EventArgs e)
 	{
 		AxFlatScrollBarArray_ChangeEventHandler temp1 = null;
 		// The handler is copied to a local first, so an unsubscribe between the null check and the
@@ -27,18 +27,18 @@ public class AxFlatScrollBarArray : BaseOcxArray, IExtenderProvider
 		temp1 = Change;
 		if (temp1 != null)
 		{
-			temp1(value0, value1);
+			temp1(sender, e);
 		}
 	}
 	public event AxFlatScrollBarArray_ScrollEventHandler Scroll;
 	
-	protected void raise_Scroll(object value0, System.EventArgs value1)
+	protected void raise_Scroll(object sender, System.EventArgs e)
 	{
 		AxFlatScrollBarArray_ScrollEventHandler temp2 = null;
 		temp2 = Scroll;
 		if (temp2 != null)
 		{
-			temp2(value0, value1);
+			temp2(sender, e);
 		}
 	}
 	public virtual bool CanExtend(object target)

@@ -16,22 +16,22 @@ namespace CalvaLio {
     private AxMSChart20Lib.AxMSChart MSChart1;
     private System.Windows.Forms.Label Label3;
     public frmTestMschrt20() {
-      bool blnReturn = false;
+      bool initialized = false;
       try {
         InitializeComponent();
         // If a shared instance already exists, this form is still built but not stored, so
         // InstancePtr keeps returning the first one until that one is disposed.
         if (_InstancePtr != null) {
-          blnReturn = true;
+          initialized = true;
           return;
         }
         _InstancePtr = this;
-        blnReturn = true;
+        initialized = true;
       }
       finally {
-        // blnReturn is still false only when InitializeComponent threw, so the half-built form is
-        // disposed before the exception leaves the constructor.
-        if (!blnReturn) {
+        // initialized is still false only when InitializeComponent threw, so the half-built form
+        // is disposed before the exception leaves the constructor.
+        if (!initialized) {
           // Call .Dispose for this instance
           base.Dispose(true);
         }
@@ -60,8 +60,8 @@ namespace CalvaLio {
     /// <summary> 
     /// Clean up any resources being used.
     /// </summary>
-    private void rf() {
-      // components stays null unless something assigns it, so the check keeps rf from throwing.
+    private void DisposeComponents() {
+      // components stays null unless something assigns it, so the check keeps this from throwing.
       if (components != null) {
         components.Dispose();
       }
@@ -360,7 +360,7 @@ namespace CalvaLio {
           _InstancePtr = null;
         }
         try {
-          rf();
+          DisposeComponents();
         }
         finally {
           // This is in finally so the base form is disposed even if disposing the components

@@ -49,7 +49,7 @@ namespace CalvaLio
 		//Required by the Windows Form Designer
 		private System.ComponentModel.Container components = null;
 
-		void re()
+		void DisposeComponents()
 		{
 			if (components != null)
 				components.Dispose();
@@ -208,17 +208,17 @@ namespace CalvaLio
 
 		void CmdFontStrikethrough_Click(object sender, System.EventArgs e)
 		{
-			FontStyle boldStyle = 0;
+			FontStyle strikeoutStyle = 0;
 			if (!(RichTextBox1.Font.Strikeout))
 			{
-				boldStyle = RichTextBox1.Font.Style | FontStyle.Strikeout;
+				strikeoutStyle = RichTextBox1.Font.Style | FontStyle.Strikeout;
 			}
 			else
 			{
 				// Same masking as the bold case, with Strikeout as the cleared bit.
-				boldStyle = unchecked((FontStyle)(RichTextBox1.Font.Style & (FontStyle)(~FontStyle.Strikeout)));
+				strikeoutStyle = unchecked((FontStyle)(RichTextBox1.Font.Style & (FontStyle)(~FontStyle.Strikeout)));
 			}
-			RichTextBox1.Font = new Font(RichTextBox1.Font, boldStyle);
+			RichTextBox1.Font = new Font(RichTextBox1.Font, strikeoutStyle);
 			RichTextBox1.Focus();
 		}
 
@@ -364,7 +364,7 @@ namespace CalvaLio
 				//Form overrides dispose to clean up the component list.
 				try
 				{
-					re();
+					DisposeComponents();
 				}
 				finally
 				{

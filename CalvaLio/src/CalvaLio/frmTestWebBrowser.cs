@@ -50,7 +50,7 @@ namespace CalvaLio
 				return (_InstancePtr != null ? _InstancePtr : new frmTestWebBrowser());
 			}
 		}
-		void rd()
+		void DisposeComponents()
 		{
 			// Nothing shown assigns components, so it can be null here.
 			if ((components != null))
@@ -71,7 +71,7 @@ namespace CalvaLio
 				// components throws.
 				try
 				{
-					rd();
+					DisposeComponents();
 				}
 				finally
 				{
