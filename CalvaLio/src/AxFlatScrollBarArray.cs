@@ -21,37 +21,31 @@ public class AxFlatScrollBarArray : BaseOcxArray, IExtenderProvider
 	
 	protected void raise_Change(object sender, System.EventArgs e)
 	{
-		AxFlatScrollBarArray_ChangeEventHandler temp1 = null;
 		// The handler is copied to a local first, so an unsubscribe between the null check and the
 		// call cannot lead to a null invocation.
-		temp1 = Change;
-		if (temp1 != null)
+		AxFlatScrollBarArray_ChangeEventHandler handler = Change;
+		if (handler != null)
 		{
-			temp1(sender, e);
+			handler(sender, e);
 		}
 	}
 	public event AxFlatScrollBarArray_ScrollEventHandler Scroll;
 	
 	protected void raise_Scroll(object sender, System.EventArgs e)
 	{
-		AxFlatScrollBarArray_ScrollEventHandler temp2 = null;
-		temp2 = Scroll;
-		if (temp2 != null)
+		AxFlatScrollBarArray_ScrollEventHandler handler = Scroll;
+		if (handler != null)
 		{
-			temp2(sender, e);
+			handler(sender, e);
 		}
 	}
 	public virtual bool CanExtend(object target)
 	{
-		bool result;
-		result = target is AxMSComCtl2.AxFlatScrollBar;
-		return result;
+		return target is AxMSComCtl2.AxFlatScrollBar;
 	}
 	public short GetIndex(AxMSComCtl2.AxFlatScrollBar o)
 	{
-		short result;
-		result = base.BaseGetIndex(o);
-		return result;
+		return base.BaseGetIndex(o);
 	}
 	[EditorBrowsable(EditorBrowsableState.Never)] 
 	public void SetIndex(AxMSComCtl2.AxFlatScrollBar o, short value)
@@ -68,9 +62,7 @@ public class AxFlatScrollBarArray : BaseOcxArray, IExtenderProvider
 	[EditorBrowsable(EditorBrowsableState.Never)] 
 	public System.ValueType ShouldSerializeIndex(AxMSComCtl2.AxFlatScrollBar o)
 	{
-		System.ValueType result;
-		result = base.BaseShouldSerializeIndex(o);
-		return result;
+		return base.BaseShouldSerializeIndex(o);
 	}
 	[EditorBrowsable(EditorBrowsableState.Never)] 
 	public void ResetIndex(AxMSComCtl2.AxFlatScrollBar o)
@@ -81,16 +73,12 @@ public class AxFlatScrollBarArray : BaseOcxArray, IExtenderProvider
 	{
 		get
 		{
-			AxMSComCtl2.AxFlatScrollBar result = default(AxMSComCtl2.AxFlatScrollBar);
-			result = (AxMSComCtl2.AxFlatScrollBar) base.BaseGetItem(Index);
-			return result;
+			return (AxMSComCtl2.AxFlatScrollBar) base.BaseGetItem(Index);
 		}
 	}
     protected override System.Type GetControlInstanceType()
 	{
-		System.Type result;
-		result = typeof(AxMSComCtl2.AxFlatScrollBar);
-		return result;
+		return typeof(AxMSComCtl2.AxFlatScrollBar);
 	}
     /// <summary>
     /// Every control in the array forwards Change and Scroll to the one array event with itself as
@@ -98,8 +86,7 @@ public class AxFlatScrollBarArray : BaseOcxArray, IExtenderProvider
     /// </summary>
     protected override void HookUpControlEvents(object o)
 	{
-		AxMSComCtl2.AxFlatScrollBar ctl = default(AxMSComCtl2.AxFlatScrollBar);
-		ctl = (AxMSComCtl2.AxFlatScrollBar) o;
+		AxMSComCtl2.AxFlatScrollBar ctl = (AxMSComCtl2.AxFlatScrollBar) o;
 		base.HookUpControlEvents(ctl);
 		ctl.Change += new EventHandler(HandleChange);
 		ctl.Scroll += new EventHandler(HandleScroll);

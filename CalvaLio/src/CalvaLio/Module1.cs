@@ -17,9 +17,7 @@ namespace CalvaLio
 		/// </summary>
 		public static void AddEventToList(string nameObj, string EventStr)
 		{
-			string s = null;
-			s = "Object: " + nameObj + "      Event: " + EventStr;
-			frmMain.InstancePtr.AddEventInfo(s);
+			frmMain.InstancePtr.AddEventInfo("Object: " + nameObj + "      Event: " + EventStr);
 		}
 	}
 	

@@ -65,8 +65,7 @@ namespace CalvaLio
 		{
 			//Required by the Windows Form Designer
 			if (components != null) {
-				System.ComponentModel.IContainer tempRefParam = components;
-				tempRefParam.Dispose();
+				components.Dispose();
 			}
 		}
 #endregion
@@ -85,50 +84,44 @@ namespace CalvaLio
 		
 		private void CmdTestMCI32_Click(System.Object sender, System.EventArgs e)
 		{
-			frmTestMCI32 frmTestMCI32Instance = null;
 			// Each click builds a new dialog, and ShowDialog blocks until it is closed. A closed
 			// dialog is only hidden, so it is disposed here.
-			frmTestMCI32Instance = new frmTestMCI32();
+			frmTestMCI32 frmTestMCI32Instance = new frmTestMCI32();
 			frmTestMCI32Instance.ShowDialog();
 			frmTestMCI32Instance.Dispose();
 		}
 		
 		private void CmdTestMSCAL_Click(System.Object sender, System.EventArgs e)
 		{
-			frmTestMSCAL frmTestMSCALInstance = null;
-			frmTestMSCALInstance = new frmTestMSCAL();
+			frmTestMSCAL frmTestMSCALInstance = new frmTestMSCAL();
 			frmTestMSCALInstance.ShowDialog();
 			frmTestMSCALInstance.Dispose();
 		}
 		
 		private void CmdTestMschrt20_Click(System.Object sender, System.EventArgs e)
 		{
-			frmTestMschrt20 frmTestMschrt20Instance = null;
-			frmTestMschrt20Instance = new frmTestMschrt20();
+			frmTestMschrt20 frmTestMschrt20Instance = new frmTestMschrt20();
 			frmTestMschrt20Instance.ShowDialog();
 			frmTestMschrt20Instance.Dispose();
 		}
 		
 		private void CmdTestRICHTX32_Click(System.Object sender, System.EventArgs e)
 		{
-			frmTestRICHTX32 frmTestRICHTX32Instance = null;
-			frmTestRICHTX32Instance = new frmTestRICHTX32();
+			frmTestRICHTX32 frmTestRICHTX32Instance = new frmTestRICHTX32();
 			frmTestRICHTX32Instance.ShowDialog();
 			frmTestRICHTX32Instance.Dispose();
 		}
 		
 		private void CmdShdocvw_Click(System.Object sender, System.EventArgs e)
 		{
-			frmTestWebBrowser frmTestWebBrowserInstance = null;
-			frmTestWebBrowserInstance = new frmTestWebBrowser();
+			frmTestWebBrowser frmTestWebBrowserInstance = new frmTestWebBrowser();
 			frmTestWebBrowserInstance.ShowDialog();
 			frmTestWebBrowserInstance.Dispose();
 		}
 		
 		private void CmdTestIndexed_Click(System.Object sender, System.EventArgs e)
 		{
-			frmTestIndexed frmTestIndexedInstance = null;
-			frmTestIndexedInstance = new frmTestIndexed();
+			frmTestIndexed frmTestIndexedInstance = new frmTestIndexed();
 			frmTestIndexedInstance.ShowDialog();
 			frmTestIndexedInstance.Dispose();
 		}

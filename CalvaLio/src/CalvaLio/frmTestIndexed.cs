@@ -175,15 +175,11 @@ namespace CalvaLio
             FlatScrollBar[0].Max = (short)sbMax;
             FlatScrollBar[1].Max = (short)sbMax;
 
-            DateTime vDate = default(DateTime);
-            int pos = 0;
-            DateTime dMin = default(DateTime);
-            DateTime dMax = default(DateTime);
-            vDate = DateAndTime.Now;
+            DateTime vDate = DateAndTime.Now;
             // The range is 740 days either side of now, 1480 days in all, spread over positions 0
             // to 12000, so one step is about 0.12 day, just under three hours.
-            dMin = DateTime.FromOADate(vDate.ToOADate() - 740);
-            dMax = DateTime.FromOADate(vDate.ToOADate() + 740);
+            DateTime dMin = DateTime.FromOADate(vDate.ToOADate() - 740);
+            DateTime dMax = DateTime.FromOADate(vDate.ToOADate() + 740);
 
             // Both bounds must be stored before DateToPosition runs; while both are zero the
             // division yields NaN and the conversion to int throws.
@@ -192,7 +188,7 @@ namespace CalvaLio
             DTPicker[0].Value = vDate;
             DTPicker[1].Value = vDate;
             // Now sits exactly halfway, since 740 / 1480 * 12000 = 6000.
-            pos = DateToPosition(vDate);
+            int pos = DateToPosition(vDate);
             FlatScrollBar[0].Value = (short)pos;
             FlatScrollBar[1].Value = (short)pos;
         }
@@ -207,18 +203,14 @@ namespace CalvaLio
         /// </summary>
         private int DateToPosition(object vDate)
         {
-            int result = 0;
-            DateTime ltDate = default(DateTime);
-            ltDate = (DateTime)vDate;
-            {
-                // The scale 12000 is written here and in PositionToDate rather than read from
-                // sbMax, so changing sbMax alone moves the clamp but not the scale.
-                double dtemp = (ltDate.ToOADate() - dDateMin) / (dDateMax - dDateMin) * 12000;
-                result = Convert.ToInt32(0 + dtemp);
-                // Limit
-                if (result < sbMin) result = sbMin;
-                if (result > sbMax) result = sbMax;
-            }
+            DateTime ltDate = (DateTime)vDate;
+            // The scale 12000 is written here and in PositionToDate rather than read from
+            // sbMax, so changing sbMax alone moves the clamp but not the scale.
+            double dtemp = (ltDate.ToOADate() - dDateMin) / (dDateMax - dDateMin) * 12000;
+            int result = Convert.ToInt32(0 + dtemp);
+            // Limit
+            if (result < sbMin) result = sbMin;
+            if (result > sbMax) result = sbMax;
             return result;
         }
         /// <summary>
@@ -228,13 +220,9 @@ namespace CalvaLio
         /// </summary>
         private DateTime PositionToDate(int Pos)
         {
-            DateTime result = DateTime.Now;
             double dtemp = (double)Pos / 12000.0;
             double dDate = dDateMin + (dtemp * (dDateMax - dDateMin));
-            {
-                result = DateTime.FromOADate(dDate);
-            }
-            return result;
+            return DateTime.FromOADate(dDate);
         }
         #endregion
         #region Event handling
@@ -437,10 +425,7 @@ namespace CalvaLio
             // and nothing else.
             if (Index < 2)
             {
-                DateTime vDate;
-                vDate = default(DateTime);
-                int pos = FlatScrollBar[(short)Index].Value;
-                vDate = PositionToDate(pos);
+                DateTime vDate = PositionToDate(FlatScrollBar[(short)Index].Value);
                 DTPicker[(short)Index].Value = vDate;
                 vDate = PositionToDate(FlatScrollBar[(short)Index].Value);
                 DTPicker[(short)Index].Value = vDate;

@@ -183,23 +183,19 @@ namespace CalvaLio
 			// Copies the calendar's current year and month into the spinners. Each assignment
 			// raises ValueChanged, which writes the same value back to the calendar. A calendar
 			// year outside 2000 to 2017 makes the Value setter throw ArgumentOutOfRangeException.
-			decimal temp_value = ((decimal)(Calendar1.Year));
-			UpDownYear.Value = temp_value;
-			decimal temp_value2 = ((decimal)(Calendar1.Month));
-			UpDownMonth.Value = temp_value2;
+			UpDownYear.Value = Calendar1.Year;
+			UpDownMonth.Value = Calendar1.Month;
 		}
 		
 		private void UpDownYear_ValueChanged(System.Object eventSender, System.EventArgs eventArgs)
 		{
-			decimal NewValue = UpDownYear.Value;
 			// The spinner holds only whole numbers from 2000 to 2017, so the cast to short keeps
 			// the value exactly; for example, 2006m becomes 2006.
-			Calendar1.Year = (short) Decimal.ToDouble(NewValue);
+			Calendar1.Year = (short) UpDownYear.Value;
 		}
 		private void UpDownMonth_ValueChanged(System.Object eventSender, System.EventArgs eventArgs)
 		{
-			decimal NewMonth = UpDownMonth.Value;
-			Calendar1.Month = (short) Decimal.ToDouble(NewMonth);
+			Calendar1.Month = (short) UpDownMonth.Value;
 		}
 		/// <summary>
 		/// Calendar clicks and month or year changes are passed to Module1.AddEventToList with the

@@ -40,17 +40,12 @@ namespace CalvaLio {
     protected static frmTestMschrt20 _InstancePtr = null;
     public static frmTestMschrt20 InstancePtr {
       get {
-        frmTestMschrt20 t_frm = null;
         // The constructor itself stores the new form in _InstancePtr, so this assignment writes
         // the same object again.
         if (_InstancePtr == null) {
           _InstancePtr = new frmTestMschrt20();
-          t_frm = _InstancePtr;
         }
-        else {
-          t_frm = _InstancePtr;
-        }
-        return t_frm;
+        return _InstancePtr;
       }
     }
     /// <summary> 
@@ -71,9 +66,7 @@ namespace CalvaLio {
     /// the contents of this method with the code editor.
     /// </summary>
     private void InitializeComponent() {
-      System.ComponentModel.ComponentResourceManager resources = null;
-      object[] ComboChartTypeItems = null;
-      resources = new System.ComponentModel.ComponentResourceManager(typeof(frmTestMschrt20));
+      System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmTestMschrt20));
       this.Frame2 = new System.Windows.Forms.GroupBox();
       this.TxtTitleText = new System.Windows.Forms.TextBox();
       this.ComboChartType = new System.Windows.Forms.ComboBox();
@@ -114,7 +107,7 @@ namespace CalvaLio {
       this.ComboChartType.BackColor = System.Drawing.SystemColors.Window;
       this.ComboChartType.ForeColor = System.Drawing.SystemColors.WindowText;
       this.ComboChartType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-      ComboChartTypeItems = new object[] {
+      object[] ComboChartTypeItems = new object[] {
     "0",
     "1",
     "2",
@@ -229,7 +222,7 @@ namespace CalvaLio {
       // Val reads the leading number of the selected text. With the DropDownList style the text is
       // always one of the listed items, so "14" gives 14.0, Math.Round keeps 14, and that integer
       // becomes the chart type.
-      MSChart1.chartType = (MSChart20Lib.VtChChartType)(Math.Round((double)(Conversion.Val(ComboChartType.Text))));
+      MSChart1.chartType = (MSChart20Lib.VtChChartType)Math.Round(Conversion.Val(ComboChartType.Text));
     }
     private void TxtTitleText_TextChanged(object sender, System.EventArgs e) {
       // This runs on every keystroke, so the chart title follows the box character by character,

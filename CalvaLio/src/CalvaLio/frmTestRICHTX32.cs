@@ -195,7 +195,7 @@ namespace CalvaLio
 			{
 				// Clearing uses AND with the complement so the other style bits stay; for example
 				// Bold | Italic (3) & ~Bold (~1) gives Italic (2).
-				boldStyle = unchecked((FontStyle)(RichTextBox1.Font.Style & (FontStyle)(~FontStyle.Bold)));
+				boldStyle = RichTextBox1.Font.Style & ~FontStyle.Bold;
 			}
 			// A Font's style cannot be changed in place, so a new Font is built with the same
 			// family and size and only the style changed. This applies to the whole text, not the
@@ -216,7 +216,7 @@ namespace CalvaLio
 			else
 			{
 				// Same masking as the bold case, with Strikeout as the cleared bit.
-				strikeoutStyle = unchecked((FontStyle)(RichTextBox1.Font.Style & (FontStyle)(~FontStyle.Strikeout)));
+				strikeoutStyle = RichTextBox1.Font.Style & ~FontStyle.Strikeout;
 			}
 			RichTextBox1.Font = new Font(RichTextBox1.Font, strikeoutStyle);
 			RichTextBox1.Focus();
@@ -266,8 +266,7 @@ namespace CalvaLio
 		void CmdTest_Click(System.Object eventSender, System.EventArgs eventArgs)
 		{
 			// Always sets cyan; clicking again changes nothing.
-			System.Drawing.Color tempColor = System.Drawing.Color.Cyan;
-			RichTextBox1.BackColor = tempColor;
+			RichTextBox1.BackColor = System.Drawing.Color.Cyan;
 		}
 
 		void RichTextBox1_Change(System.Object eventSender, System.EventArgs eventArgs)

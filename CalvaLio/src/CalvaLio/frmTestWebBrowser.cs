@@ -53,7 +53,7 @@ namespace CalvaLio
 		void DisposeComponents()
 		{
 			// Nothing shown assigns components, so it can be null here.
-			if ((components != null))
+			if (components != null)
 			{
 				components.Dispose();
 			}
@@ -85,8 +85,7 @@ namespace CalvaLio
 		}
 		private void InitializeComponent()
 		{
-			System.ComponentModel.ComponentResourceManager resources = null;
-			resources = new System.ComponentModel.ComponentResourceManager(typeof(frmTestWebBrowser));
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmTestWebBrowser));
 			this.Text1 = new System.Windows.Forms.TextBox();
 			this.CmdNavigate = new System.Windows.Forms.Button();
 			this.wb = new AxSHDocVw.AxWebBrowser();
@@ -288,13 +287,9 @@ namespace CalvaLio
 		}
 		private void CmdNavigate_Click(object sender, EventArgs e)
 		{
-			string sNavAddress = null;
-
-			sNavAddress = Text1.Text;
-
 			// The text box text is passed as typed, with no trimming or checks. It starts with the
 			// address set in InitializeComponent.
-			wb.Navigate(sNavAddress);
+			wb.Navigate(Text1.Text);
 		}
 	}
 }
