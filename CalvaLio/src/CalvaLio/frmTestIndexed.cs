@@ -170,8 +170,8 @@ namespace CalvaLio
         {
             // Only scroll bars 0 and 1 get a range here; scroll bar 2 keeps the Min and Max from
             // its designer state.
-            FlatScrollBar[0].Min = 0;
-            FlatScrollBar[1].Min = 0;
+            FlatScrollBar[0].Min = (short)sbMin;
+            FlatScrollBar[1].Min = (short)sbMin;
             FlatScrollBar[0].Max = (short)sbMax;
             FlatScrollBar[1].Max = (short)sbMax;
 
@@ -204,10 +204,8 @@ namespace CalvaLio
         private int DateToPosition(object vDate)
         {
             DateTime ltDate = (DateTime)vDate;
-            // The scale 12000 is written here and in PositionToDate rather than read from
-            // sbMax, so changing sbMax alone moves the clamp but not the scale.
-            double dtemp = (ltDate.ToOADate() - dDateMin) / (dDateMax - dDateMin) * 12000;
-            int result = Convert.ToInt32(0 + dtemp);
+            double dtemp = (ltDate.ToOADate() - dDateMin) / (dDateMax - dDateMin) * sbMax;
+            int result = Convert.ToInt32(sbMin + dtemp);
             // Limit
             if (result < sbMin) result = sbMin;
             if (result > sbMax) result = sbMax;
@@ -220,7 +218,7 @@ namespace CalvaLio
         /// </summary>
         private DateTime PositionToDate(int Pos)
         {
-            double dtemp = (double)Pos / 12000.0;
+            double dtemp = (double)Pos / sbMax;
             double dDate = dDateMin + (dtemp * (dDateMax - dDateMin));
             return DateTime.FromOADate(dDate);
         }
