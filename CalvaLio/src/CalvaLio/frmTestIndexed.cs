@@ -204,8 +204,8 @@ namespace CalvaLio
         private int DateToPosition(object vDate)
         {
             DateTime ltDate = (DateTime)vDate;
-            double dtemp = (ltDate.ToOADate() - dDateMin) / (dDateMax - dDateMin) * sbMax;
-            int result = Convert.ToInt32(sbMin + dtemp);
+            double scaled = (ltDate.ToOADate() - dDateMin) / (dDateMax - dDateMin) * sbMax;
+            int result = Convert.ToInt32(sbMin + scaled);
             // Limit
             if (result < sbMin) result = sbMin;
             if (result > sbMax) result = sbMax;
@@ -218,8 +218,8 @@ namespace CalvaLio
         /// </summary>
         private DateTime PositionToDate(int Pos)
         {
-            double dtemp = (double)Pos / sbMax;
-            double dDate = dDateMin + (dtemp * (dDateMax - dDateMin));
+            double fraction = (double)Pos / sbMax;
+            double dDate = dDateMin + (fraction * (dDateMax - dDateMin));
             return DateTime.FromOADate(dDate);
         }
         #endregion
