@@ -675,7 +675,7 @@ namespace BrideLor
         [Browsable(false)]
         public new event ScrollEventHandler Scroll { add { } remove { } }
         /// <summary>
-        /// Occcurs when a key is pressed down while the control has focus.
+        /// Occurs when a key is pressed down while the control has focus.
         /// </summary>
         [Browsable(false)]
         public new event KeyEventHandler KeyDown { add {} remove {} }
